@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static UnityEngine.GameObject;
 
 // The engine's state is static: all tests stay in this one class, so none run at once.
 public class GameTests
@@ -12,8 +13,6 @@ public class GameTests
         foreach (var line in lines)
             Play.Line(line);
     }
-
-    static GameObject Find(string name) => GameObject.Find(name);
 
     static Vector3 At(string name) => Find(name).transform.position;
 
