@@ -4,7 +4,7 @@ public class Glide : MonoBehaviour
 {
     public GameObject scorere;
     public GameObject score;
-    private float num = -0.5f;
+    private float scoreX = -0.5f;
     void Update()
     {
 
@@ -17,7 +17,7 @@ public class Glide : MonoBehaviour
             // Repositions the score labels on contact with a "Car"; fires every physics step while
             // touching.
             scorere.transform.position = new Vector3(1f, 3f, 0f);
-            score.transform.position = new Vector3(num, 3f, 0f); 
+            score.transform.position = new Vector3(scoreX, 3f, 0f); 
         }
     }
 }

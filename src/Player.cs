@@ -11,7 +11,7 @@ public class Player : MonoBehaviour
     public GameObject scoretext;
     public Score score1;
     public Text textScore;
-    private float num = 0.8f;
+    private float textScoreX = 0.8f;
     public bool isAlive;
 
     private void Start()
@@ -50,7 +50,7 @@ public class Player : MonoBehaviour
             mainmenu.SetActive(true);
             scoreres.SetActive(true);
             // The z of -5 moves the labels in front of the scene for the result display.
-            textScore.transform.position = new Vector3(num, 3f, -5f);
+            textScore.transform.position = new Vector3(textScoreX, 3f, -5f);
             scoretext.transform.position = new Vector3(0f, 3f, -5f);
         }
     }

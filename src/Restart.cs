@@ -8,9 +8,9 @@ public class Restart : MonoBehaviour
    public GameObject restart;
    public Text score;
    public Text scorename;
-   private float num = 4.5f;
-   private float num2 = 0.8f;
-   private float num3 = 1.8f;
+   private float textY = 4.5f;
+   private float scorenameX = 0.8f;
+   private float scoreX = 1.8f;
    public GameObject canvas;
     private void OnMouseDown()
     {
@@ -21,8 +21,8 @@ public class Restart : MonoBehaviour
         // is.
         player.transform.position = new Vector3(0f, -3f, 0f);
         // Moves the score text and label back to their in-game spots at y 4.5.
-        score.transform.position = new Vector3(num3, num, -5f);
-        scorename.transform.position = new Vector3(num2, num, -5f);
+        score.transform.position = new Vector3(scoreX, textY, -5f);
+        scorename.transform.position = new Vector3(scorenameX, textY, -5f);
         canvas.SetActive(false);
     }
 }
